@@ -50,7 +50,7 @@ namespace BinUpdater
 				while(true)
 				{
 					//Instantiate a registry Key
-					Microsoft.Win32.RegistryKey Viewkey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, "");
+					Microsoft.Win32.RegistryKey Viewkey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Default);
 			
 					//Check if the OS is 64bit or 32bit
 					int intPlatform = IntPtr.Size;
@@ -95,7 +95,7 @@ namespace BinUpdater
 						if (objDlg.ShowDialog() == DialogResult.OK)
 						{
 							//Instantiate a new RegistryKey
-							Microsoft.Win32.RegistryKey MachineKey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, "");
+							Microsoft.Win32.RegistryKey MachineKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Default);
 
 							//Create a string that will contain the subkey
 							string strSubKey = "";
@@ -148,7 +148,7 @@ namespace BinUpdater
 						if (objDlg.ShowDialog() == DialogResult.OK)
 						{
 							//Instantiate a new RegistryKey
-							Microsoft.Win32.RegistryKey MachineKey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, "");
+							Microsoft.Win32.RegistryKey MachineKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Default);
 
 							//Create a string that will contain the subkey
 							string strSubKey = "";
@@ -202,7 +202,7 @@ namespace BinUpdater
 						if (objDlg.ShowDialog() == DialogResult.OK)
 						{
 							//Instantiate a new RegistryKey
-							Microsoft.Win32.RegistryKey MachineKey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, "");
+							Microsoft.Win32.RegistryKey MachineKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Default);
 
 							//Create a string that will contain the subkey
 							string strSubKey = "";
@@ -251,7 +251,7 @@ namespace BinUpdater
 				objCon.StrPassword = DecryptPwd;
 
 				//Build the connection string using the values above
-				objCon.ConnString = "Network Library=DBMSSOCN;Data Source=" + objCon.StrServer + ";database=" + objCon.StrDatabase + ";User Id=" + objCon.StrUser + ";Password=" + objCon.StrPassword + ";";
+				objCon.ConnString = "Data Source=tcp:" + objCon.StrServer + ";database=" + objCon.StrDatabase + ";User Id=" + objCon.StrUser + ";Password=" + objCon.StrPassword + ";";
 
 				//Call UpdateDatabase() to see if any updates to the webservice table are needed
 				BinUpdate.UpdateDatabase();
