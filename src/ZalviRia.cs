@@ -499,7 +499,8 @@ namespace BinUpdater
 		/// </summary>
 		private void BranoVo_Resize(object sender, EventArgs e)
 		{
-			if (FormWindowState.Minimized == this.WindowState)
+			//Mono raises Resize while Show() brings back the minimized window: the tray icon is still shown then
+			if (FormWindowState.Minimized == this.WindowState && !DralanixServiceControl.Visible)
 			{
 				//Un-Hides the taskbar icon
 				DralanixServiceControl.Visible = true;
