@@ -67,6 +67,9 @@ namespace BinUpdater.Tests
 			}
 		}
 
+		/// <summary>
+		/// Clicks Cancel
+		/// </summary>
 		static bool Cancel(Form window)
 		{
 			((Button)window.Controls["btCancel"]).PerformClick();

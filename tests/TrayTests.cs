@@ -46,7 +46,7 @@ namespace BinUpdater.Tests
 				Assert.True(run.Form.IsDisposed);
 			}
 		}
-	
+
 		[Fact]
 		public void TheFolderButtonsPickTheInboxAndOutbox()
 		{
