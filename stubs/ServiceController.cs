@@ -33,7 +33,7 @@ namespace System.ServiceProcess
 			{
 				using (RegistryKey objKey = OpenService(false))
 				{
-					return (ServiceControllerStatus)Convert.ToInt32(objKey.GetValue("Status", (int)ServiceControllerStatus.Stopped));
+					return ReadStatus(objKey);
 				}
 			}
 		}
@@ -58,13 +58,18 @@ namespace System.ServiceProcess
 		{
 			using (RegistryKey objKey = OpenService(true))
 			{
-				if (Status != objFrom)
+				if (ReadStatus(objKey) != objFrom)
 				{
 					throw new InvalidOperationException("Cannot " + strVerb + " service " + strServiceName + " on computer '.'.",
 						new Win32Exception(intError, strError));
 				}
 				objKey.SetValue("Status", (int)objTo, RegistryValueKind.DWord);
 			}
+		}
+
+		private static ServiceControllerStatus ReadStatus(RegistryKey objKey)
+		{
+			return (ServiceControllerStatus)Convert.ToInt32(objKey.GetValue("Status", (int)ServiceControllerStatus.Stopped));
 		}
 
 		/// <summary>
