@@ -935,6 +935,8 @@ namespace BinUpdater
 
 		private void closeApplicationToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			//Hide the tray icon first, else Mono keeps the program alive until its finalizer runs
+			DralanixServiceControl.Visible = false;
 			Close();
 		}
 	}

@@ -32,8 +32,11 @@ namespace BinUpdater.Tests
 				Assert.True(run.Form.Visible);
 				Assert.True(run.WaitFor(() => run.Form.WindowState == FormWindowState.Normal, 3));
 
+				run.Form.WindowState = FormWindowState.Minimized;
+				Assert.True(run.WaitFor(() => tray.Visible, 3));
 				run.Get<ToolStripMenuItem>("closeApplicationToolStripMenuItem").PerformClick();
 				Assert.True(run.Form.IsDisposed);
+				Assert.False(tray.Visible);
 			}
 		}
 
