@@ -615,12 +615,13 @@ namespace BinUpdater
 				objCon1.Open();
 
 				//Create a SqlCommand object and fill it with the SQL statement and connection
-				string sql = "UPDATE webservice SET Freq = " + intTimeInterval.ToString() + ", Outbox = @Outbox, Inbox = @Inbox, Delimiter = @Delimiter, Filename = @FileName, RowsToSkip = " + txtRows2Skip.Text + ", PurgeTable = " + Convert.ToInt32(checkBox1.Checked) + ", Stations2Purge = @Stations2Purge WHERE webservice = 'BinUpdater'";
+				string sql = "UPDATE webservice SET Freq = " + intTimeInterval.ToString() + ", Outbox = @Outbox, Inbox = @Inbox, Delimiter = @Delimiter, Filename = @FileName, RowsToSkip = @RowsToSkip, PurgeTable = " + Convert.ToInt32(checkBox1.Checked) + ", Stations2Purge = @Stations2Purge WHERE webservice = 'BinUpdater'";
 				SqlCommand cmd = new SqlCommand(sql, objCon1);
 				cmd.Parameters.AddWithValue("@Outbox", txtOutbox.Text);
 				cmd.Parameters.AddWithValue("@Inbox", txtInbox.Text);
 				cmd.Parameters.AddWithValue("@Delimiter", txtDelimiter.Text);
 				cmd.Parameters.AddWithValue("@FileName", txtFileName.Text);
+				cmd.Parameters.AddWithValue("@RowsToSkip", txtRows2Skip.Text == "" ? 999999 : Convert.ToInt32(txtRows2Skip.Text));
 				cmd.Parameters.AddWithValue("@Stations2Purge", txtPurgeStations.Text);
 
 				//Execute the SQL statemnet above

@@ -91,6 +91,10 @@ namespace BinUpdater.Tests
 				run.Click("tbProgramOptions", "btSaveService");
 				Assert.Equal(new[] { "Service Options: Your changes have been saved." }, run.Seen);
 				Assert.Equal(new object[] { 900000, 2, "/srv/done", false }, new[] { Column("Freq"), Column("RowsToSkip"), Column("Outbox"), Column("PurgeTable") });
+
+				run.Get<TextBox>("txtRows2Skip").Text = "";
+				run.Click("tbProgramOptions", "btSaveService");
+				Assert.Equal(999999, Column("RowsToSkip"));
 			}
 		}
 

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server, which can't be had here: a small TDS server on 127.0.0.1 that serves
 // the program's System.Data.SqlClient and hands the SQL to SQLite, one file <folder>/<database>.db per database.
-// It serves SQL batches and sp_executesql with nvarchar parameters, and translates the T-SQL that the program
+// It serves SQL batches and sp_executesql with nvarchar and int parameters, and translates the T-SQL that the program
 // uses and SQLite lacks (ISNULL). Usage: SqlServer <port> <data folder> <login> <password>
 using System.Buffers.Binary;
 using System.Net;
@@ -205,9 +205,18 @@ class Session
 			string name = Encoding.Unicode.GetString(data, at + 1, data[at] * 2);
 			at += 1 + data[at] * 2 + 1;
 			byte type = data[at++];
+			if (type == 0x26)
+			{
+				// INTN: its maximum length, then the value's length (0 for NULL) and the value, little-endian
+				int size = data[at + 1];
+				values.Add((name, size == 0 ? DBNull.Value : size == 8 ? BitConverter.ToInt64(data, at + 2) : size == 4 ? BitConverter.ToInt32(data, at + 2)
+					: size == 2 ? BitConverter.ToInt16(data, at + 2) : (object)data[at + 2]));
+				at += 2 + size;
+				continue;
+			}
 			if (type != 0xE7 || BitConverter.ToUInt16(data, at) == 0xFFFF)
 			{
-				o.Error(8009, 16, "The stand-in takes nvarchar parameters only; type 0x" + type.ToString("X2") + " was sent.");
+				o.Error(8009, 16, "The stand-in takes nvarchar and int parameters only; type 0x" + type.ToString("X2") + " was sent.");
 				o.Done(DoneProc, DoneError, 0);
 				return;
 			}
