@@ -80,6 +80,7 @@ namespace BinUpdater
 					Login = rkey.GetValue("LOGIN");
 					Password = rkey.GetValue("PASSWORD");
 					DatabaseName = rkey.GetValue("DATABASENAME");
+					rkey.Close();
 
 					//Call the decryption function to decrypt the password string
 					DecryptPwd = decryptAC(Password.ToString());
@@ -123,6 +124,7 @@ namespace BinUpdater
 
 							//Update the sensors server in the registry
 							setKey.SetValue("SERVER", strSvr);
+							setKey.Close();
 
 							//Update the sensors server in the ConnectionString
 							objCS.StrServer = strSvr;
@@ -177,6 +179,7 @@ namespace BinUpdater
 							//Update the BinUpdaters login name and password in the registry
 							setKey.SetValue("LOGIN", strLogin);
 							setKey.SetValue("PASSWORD", strPassword);
+							setKey.Close();
 
 							objCS.StrUser = strLogin;
 							objCS.StrPassword = strPassword;
@@ -229,6 +232,7 @@ namespace BinUpdater
 
 							//Update the BinUpdaters database name in the registry
 							setKey.SetValue("DATABASENAME", strDatabase);
+							setKey.Close();
 
 							objCS.StrDatabase = strDatabase;
 						}
@@ -257,7 +261,7 @@ namespace BinUpdater
 				BinUpdate.UpdateDatabase();
 
 				//Create a SqlConnection object and open the connection
-				SqlConnection con = new SqlConnection(objCon.ConnString);
+				using SqlConnection con = new SqlConnection(objCon.ConnString);
 
 				//Create a SqlCommand object 
 				SqlCommand cmd = new SqlCommand("SELECT ISNULL(Freq,0),ISNULL(ErrorEmail,''),ISNULL(FromAddress,''),ISNULL(SenderAccount,''),ISNULL(SenderPassword,''),ISNULL(SMTPServer,''),ISNULL(Inbox,''),ISNULL(Outbox,''),ISNULL(FileName,''),ISNULL(Delimiter,''),ISNULL(EnableSSL,''),ISNULL(RowsToSkip,-1), PurgeTable, ISNULL(Stations2Purge, ''), EnableEmailNotifications FROM WebService WHERE Webservice = 'BinUpdater'", con);
@@ -303,6 +307,10 @@ namespace BinUpdater
 				if (e.InnerException != null && e.InnerException.Message == "The specified service does not exist as an installed service")
 				{
 					MessageBox.Show("The BinUpdater Service has not been installed! Please install and then try to run this application!", "Service Installation Error", MessageBoxButtons.OK);
+				}
+				else
+				{
+					MessageBox.Show(e.ToString(), "Unhandled Error");
 				}
 			}
 			catch (Exception e)
@@ -606,7 +614,7 @@ namespace BinUpdater
 			if (ValidInt && ValidNo)
 			{
 				//Create a SqlConnection object and load it with the connection string
-				SqlConnection objCon1 = new SqlConnection(objCon.ConnString);
+				using SqlConnection objCon1 = new SqlConnection(objCon.ConnString);
 
 				//Convert the interval the user has entered to milliseconds
 				int intTimeInterval = (Convert.ToInt32(txtInterval.Text) * 60000);
@@ -656,7 +664,7 @@ namespace BinUpdater
 				if (ValidEmail)
 				{
 					//Create a SqlConnection object and fill it with the SQL statement and connection
-					SqlConnection objCon2 = new SqlConnection(objCon.ConnString);
+					using SqlConnection objCon2 = new SqlConnection(objCon.ConnString);
 					objCon2.Open();
 
 					//Create SqlCommand object for updating the ErrorEmail column
@@ -679,7 +687,7 @@ namespace BinUpdater
 				if (ValidEmailFrom)
 				{
 					//Create a SqlConnection object and fill it with the SQL statement and connection
-					SqlConnection objCon2 = new SqlConnection(objCon.ConnString);
+					using SqlConnection objCon2 = new SqlConnection(objCon.ConnString);
 					objCon2.Open();
 
 					//Create SqlCommand object for updating the FromAddress column
@@ -699,7 +707,7 @@ namespace BinUpdater
 				if (ValidEmail == true && ValidEmailFrom == true)
 				{
 					//Create a SqlConnection object and fill it with the SQL statement and connection
-					SqlConnection objCon3 = new SqlConnection(objCon.ConnString);
+					using SqlConnection objCon3 = new SqlConnection(objCon.ConnString);
 					objCon3.Open();
 					int CheckSSL;
 
@@ -735,7 +743,7 @@ namespace BinUpdater
 				//Create a connection string object
 				BinUpdate.ConString objCon = new BinUpdate.ConString();
 				//Create a SqlConnection object and fill it with the SQL statement and connection
-				SqlConnection objCon3 = new SqlConnection(objCon.ConnString);
+				using SqlConnection objCon3 = new SqlConnection(objCon.ConnString);
 				objCon3.Open();
 				
 				//Create SqlCommand object for updating all email columns
@@ -815,12 +823,12 @@ namespace BinUpdater
 		/// </summary>
 		private bool txtInterval_Validated(object sender, EventArgs e)
 		{
-			//IF the txtInterval contains data THEN validate the entry
-			bool valid = IsNaturalNumber(txtInterval.Text);
+			//IF the txtInterval contains data THEN validate the entry; in milliseconds it must fit an int
+			bool valid = IsNaturalNumber(txtInterval.Text) && int.TryParse(txtInterval.Text, out int intMinutes) && intMinutes <= int.MaxValue / 60000;
 
 			if (!valid)
 			{
-				this.errorProvider1.SetError(txtInterval, "Interval must be a positive, integer value greater than 0.");
+				this.errorProvider1.SetError(txtInterval, "Interval must be a positive, integer value greater than 0 and no more than 35791.");
 				return false;
 			}
 			else
@@ -839,7 +847,7 @@ namespace BinUpdater
 		private bool txtRows2Skip_Validated(object sender, EventArgs e, bool blValInt)
 		{
 			//IF the IntRowsToSkip contains data THEN Validate the entry
-			bool valid = IsWholeNumber(txtRows2Skip.Text);
+			bool valid = IsWholeNumber(txtRows2Skip.Text) && (txtRows2Skip.Text == "" || int.TryParse(txtRows2Skip.Text, out int intRows));
 
 			if (!valid)
 			{
