@@ -205,13 +205,11 @@ class Session
 			string name = Encoding.Unicode.GetString(data, at + 1, data[at] * 2);
 			at += 1 + data[at] * 2 + 1;
 			byte type = data[at++];
-			if (type == 0x26)
+			if (type == 0x26 && data[at] == 4)
 			{
-				// INTN: its maximum length, then the value's length (0 for NULL) and the value, little-endian
-				int size = data[at + 1];
-				values.Add((name, size == 0 ? DBNull.Value : size == 8 ? BitConverter.ToInt64(data, at + 2) : size == 4 ? BitConverter.ToInt32(data, at + 2)
-					: size == 2 ? BitConverter.ToInt16(data, at + 2) : (object)data[at + 2]));
-				at += 2 + size;
+				// int: its maximum length 4, then the value's length (0 for NULL) and the value, little-endian
+				values.Add((name, data[at + 1] == 0 ? DBNull.Value : BitConverter.ToInt32(data, at + 2)));
+				at += 2 + data[at + 1];
 				continue;
 			}
 			if (type != 0xE7 || BitConverter.ToUInt16(data, at) == 0xFFFF)
