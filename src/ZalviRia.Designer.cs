@@ -22,7 +22,7 @@ namespace BinUpdater
 			this.tmrCheckService = new System.Windows.Forms.Timer(this.components);
 			this.fbdOutbox = new System.Windows.Forms.FolderBrowserDialog();
 			this.DralanixServiceControl = new System.Windows.Forms.NotifyIcon(this.components);
-			this.cmsJalsaBex = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.cmsTray = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.restoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.closeApplicationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
@@ -73,7 +73,7 @@ namespace BinUpdater
 			this.chkEmailYes = new System.Windows.Forms.CheckBox();
 			this.lblEnableEmailNotifications = new System.Windows.Forms.Label();
 			this.statusStrip1.SuspendLayout();
-			this.cmsJalsaBex.SuspendLayout();
+			this.cmsTray.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
 			this.plControls.SuspendLayout();
 			this.tbSettings.SuspendLayout();
@@ -112,19 +112,19 @@ namespace BinUpdater
 			// 
 			// DralanixServiceControl
 			// 
-			this.DralanixServiceControl.ContextMenuStrip = this.cmsJalsaBex;
+			this.DralanixServiceControl.ContextMenuStrip = this.cmsTray;
 			this.DralanixServiceControl.Icon = ((System.Drawing.Icon)(resources.GetObject("DralanixServiceControl.Icon")));
 			this.DralanixServiceControl.Text = "Dralanix Service Control";
 			this.DralanixServiceControl.Visible = true;
 			this.DralanixServiceControl.DoubleClick += new System.EventHandler(this.DralanixServiceControl_DoubleClick);
 			// 
-			// cmsJalsaBex
+			// cmsTray
 			// 
-			this.cmsJalsaBex.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.cmsTray.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.restoreToolStripMenuItem,
 			this.closeApplicationToolStripMenuItem});
-			this.cmsJalsaBex.Name = "cmsJalsaBex";
-			this.cmsJalsaBex.Size = new System.Drawing.Size(114, 48);
+			this.cmsTray.Name = "cmsTray";
+			this.cmsTray.Size = new System.Drawing.Size(114, 48);
 			// 
 			// restoreToolStripMenuItem
 			// 
@@ -657,11 +657,11 @@ namespace BinUpdater
 			this.MaximizeBox = false;
 			this.Name = "ZalviRia";
 			this.Text = "Dralanix Bin Updater Control";
-			this.Load += new System.EventHandler(this.BranoVo_Load);
-			this.Resize += new System.EventHandler(this.BranoVo_Resize);
+			this.Load += new System.EventHandler(this.ZalviRia_Load);
+			this.Resize += new System.EventHandler(this.ZalviRia_Resize);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
-			this.cmsJalsaBex.ResumeLayout(false);
+			this.cmsTray.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
 			this.plControls.ResumeLayout(false);
 			this.tbSettings.ResumeLayout(false);
@@ -680,7 +680,7 @@ namespace BinUpdater
 		private System.Windows.Forms.FolderBrowserDialog fbdOutbox;
 		private System.Windows.Forms.NotifyIcon DralanixServiceControl;
 		private System.Windows.Forms.ErrorProvider errorProvider1;
-		private System.Windows.Forms.ContextMenuStrip cmsJalsaBex;
+		private System.Windows.Forms.ContextMenuStrip cmsTray;
 		private System.Windows.Forms.ToolStripMenuItem restoreToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem closeApplicationToolStripMenuItem;
 		private System.Windows.Forms.ToolStripStatusLabel tslblStatus;

@@ -391,7 +391,7 @@ namespace BinUpdater
 		/// <summary>
 		/// Populates the controls on the form
 		/// </summary>
-		private void BranoVo_Load(object sender, EventArgs e)
+		private void ZalviRia_Load(object sender, EventArgs e)
 		{
 			//Hides the taskbar icon
 			DralanixServiceControl.Visible = false;
@@ -505,7 +505,7 @@ namespace BinUpdater
 		/// <summary>
 		/// When form is resized
 		/// </summary>
-		private void BranoVo_Resize(object sender, EventArgs e)
+		private void ZalviRia_Resize(object sender, EventArgs e)
 		{
 			//Mono raises Resize while Show() brings back the minimized window: the tray icon is still shown then
 			if (FormWindowState.Minimized == this.WindowState && !DralanixServiceControl.Visible)
