@@ -331,11 +331,7 @@ namespace BinUpdater
 
 			foreach (char c in strValue)
 			{
-				int x = (int)c;
-				int y = x - 114;
-				char z = (char)y;
-
-				decryptValue = decryptValue + z.ToString();
+				decryptValue = decryptValue + ((char)(c - 114)).ToString();
 			}
 
 			return decryptValue;
@@ -769,7 +765,7 @@ namespace BinUpdater
 		private bool txtEmail_Validated(object sender, EventArgs e)
 		{
 			//IF the txtEmail contains data THEN validate the entry
-			bool valid = txtEmailValid(txtEmail.Text.ToString());
+			bool valid = txtEmailValid(txtEmail.Text);
 
 			if (!valid)
 			{
@@ -793,7 +789,7 @@ namespace BinUpdater
 		private bool txtFrom_Validated(object sender, EventArgs e, bool ValidEmail)
 		{
 			//IF the txtEmail contains data THEN validete the entry
-			bool valid = txtEmailValid(txtFrom.Text.ToString());
+			bool valid = txtEmailValid(txtFrom.Text);
 
 			if (!valid)
 			{
@@ -847,7 +843,7 @@ namespace BinUpdater
 		private bool txtRows2Skip_Validated(object sender, EventArgs e, bool blValInt)
 		{
 			//IF the IntRowsToSkip contains data THEN Validate the entry
-			bool valid = IsWholeNumber(txtRows2Skip.Text) && (txtRows2Skip.Text == "" || int.TryParse(txtRows2Skip.Text, out int intRows));
+			bool valid = IsWholeNumber(txtRows2Skip.Text) && (txtRows2Skip.Text == "" || int.TryParse(txtRows2Skip.Text, out _));
 
 			if (!valid)
 			{
@@ -880,14 +876,11 @@ namespace BinUpdater
 			//Construct a regular expression (regex) object with a pattern
 			string strRegex = @"^[^@]+@([-\w]+\.)+[A-Za-z]{2,4}$";
 
-			//Package the Text box text into a variable
-			string strTargetString = ValidateEmail;
-
 			//Instatntiate a regex object with the string pattern
 			System.Text.RegularExpressions.Regex MyRegex = new System.Text.RegularExpressions.Regex(strRegex);
 
 			//If the regex object is matched with the textbox text THEN return TRUE
-			if (MyRegex.IsMatch(strTargetString))
+			if (MyRegex.IsMatch(ValidateEmail))
 			{
 				return true;
 			}
