@@ -5,7 +5,7 @@ using Xunit;
 namespace BinUpdater.Tests
 {
 	/// <summary>
-	/// Jobs 4 to 8: the options loaded from the database, the tabs, the Helix grid and the two saves
+	/// The options loaded from the database, the tabs, the Helix grid and the two saves
 	/// </summary>
 	public class DatabaseTests
 	{

@@ -5,7 +5,7 @@ using Xunit;
 namespace BinUpdater.Tests
 {
 	/// <summary>
-	/// Job 9: when loading the form fails, the error is mailed to the error address
+	/// When loading the form fails, the error is mailed to the error address
 	/// </summary>
 	public class MailTests
 	{

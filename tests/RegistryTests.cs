@@ -4,7 +4,7 @@ using Xunit;
 namespace BinUpdater.Tests
 {
 	/// <summary>
-	/// Job 3: the connection from the registry, with ServerDlg asking for what is blank
+	/// The connection from the registry, with ServerDlg asking for what is blank
 	/// </summary>
 	public class RegistryTests
 	{

@@ -4,7 +4,7 @@ using Xunit;
 namespace BinUpdater.Tests
 {
 	/// <summary>
-	/// Jobs 1 and 2: the service's state in the status bar and the Start/Stop buttons
+	/// The service's state in the status bar and the Start/Stop buttons
 	/// </summary>
 	public class ServiceTests
 	{

@@ -6,7 +6,7 @@ using Xunit;
 namespace BinUpdater.Tests
 {
 	/// <summary>
-	/// Jobs 10 and 11: the tray icon, closing, and the folder pickers
+	/// The tray icon, closing, and the folder pickers
 	/// </summary>
 	public class TrayTests
 	{
